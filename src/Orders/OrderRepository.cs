@@ -1,0 +1,37 @@
+using Domain.Orders;
+using MelriVik.Omni.Infrastructure.Data.Omniservice.Base;
+using System;                             
+
+namespace MelriVik.Omni.Infrastructure.Data.Omniservice.Loyalty.Hospitality.Orders
+{
+    public class OrderRepository : BaseRepository, IOrderRepository
+    {
+        public Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue OrderSave(Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue orderQueue)
+        {
+            // Flattens the order XML to one line before sending; "\r\n" goes first so no lone "\r"
+            // is left from Windows line breaks. A null OrderXml throws here.
+            orderQueue.OrderXml = orderQueue.OrderXml.Replace("\r\n", "");
+            orderQueue.OrderXml = orderQueue.OrderXml.Replace("\n", "");
+            // Double quotes become single quotes, which XML accepts as attribute delimiters. This
+            // mutates the caller's object too.
+            orderQueue.OrderXml = orderQueue.OrderXml.Replace("\"", "'");
+            var service = "OrderQueueSave";
+            // The anonymous object's member names become the parameter names the service expects.
+            var p1 = new
+            {
+                order = orderQueue
+            };
+            return PostData<Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue>(p1, service);
+        }
+
+        public Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue OrderGetById(string orderId)
+        {
+            var service = "OrderQueueGetById";
+            var p1 = new
+            {
+                orderId = orderId
+            };
+            return PostData<Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue>(p1, service);
+        }
+    }
+}

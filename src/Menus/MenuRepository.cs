@@ -11,13 +11,13 @@ namespace MelriVik.Omni.Infrastructure.Data.Omniservice.Loyalty.Hospitality.Menu
             var service = "MenusGetAll";
             // The service receives empty storeId and html values rather than omitted ones; both
             // are sent as empty strings on every call.
-            var p1 = new
+            var parameters = new
             {
                 storeId = string.Empty,
                 html = string.Empty
             };
             // Returns whatever PostData deserializes, unchecked.
-            MobileMenu menu = PostData<MobileMenu>(p1, service);
+            MobileMenu menu = PostData<MobileMenu>(parameters, service);
             return menu;
         }
     }

@@ -17,21 +17,21 @@ namespace MelriVik.Omni.Infrastructure.Data.Omniservice.Loyalty.Hospitality.Orde
             orderQueue.OrderXml = orderQueue.OrderXml.Replace("\"", "'");
             var service = "OrderQueueSave";
             // The anonymous object's member names become the parameter names the service expects.
-            var p1 = new
+            var parameters = new
             {
                 order = orderQueue
             };
-            return PostData<Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue>(p1, service);
+            return PostData<Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue>(parameters, service);
         }
 
         public Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue OrderGetById(string orderId)
         {
             var service = "OrderQueueGetById";
-            var p1 = new
+            var parameters = new
             {
                 orderId = orderId
             };
-            return PostData<Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue>(p1, service);
+            return PostData<Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue>(parameters, service);
         }
     }
 }

@@ -17,8 +17,7 @@ namespace MelriVik.Omni.Infrastructure.Data.Omniservice.Loyalty.Hospitality.Menu
                 html = string.Empty
             };
             // Returns whatever PostData deserializes, unchecked.
-            MobileMenu menu = PostData<MobileMenu>(parameters, service);
-            return menu;
+            return PostData<MobileMenu>(parameters, service);
         }
     }
 }

@@ -1,12 +1,12 @@
 using Domain.Orders;
+using MelriVik.Omni.Domain.DataModel.Loyalty.Hospitality.Orders;
 using MelriVik.Omni.Infrastructure.Data.Omniservice.Base;
-using System;                             
 
 namespace MelriVik.Omni.Infrastructure.Data.Omniservice.Loyalty.Hospitality.Orders
 {
     public class OrderRepository : BaseRepository, IOrderRepository
     {
-        public Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue OrderSave(Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue orderQueue)
+        public OrderQueue OrderSave(OrderQueue orderQueue)
         {
             // Flattens the order XML to one line before sending; "\r\n" goes first so no lone "\r"
             // is left from Windows line breaks. A null OrderXml throws here.
@@ -21,17 +21,17 @@ namespace MelriVik.Omni.Infrastructure.Data.Omniservice.Loyalty.Hospitality.Orde
             {
                 order = orderQueue
             };
-            return PostData<Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue>(parameters, service);
+            return PostData<OrderQueue>(parameters, service);
         }
 
-        public Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue OrderGetById(string orderId)
+        public OrderQueue OrderGetById(string orderId)
         {
             var service = "OrderQueueGetById";
             var parameters = new
             {
                 orderId = orderId
             };
-            return PostData<Domain.DataModel.Loyalty.Hospitality.Orders.OrderQueue>(parameters, service);
+            return PostData<OrderQueue>(parameters, service);
         }
     }
 }
